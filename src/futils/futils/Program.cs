@@ -24,9 +24,9 @@ namespace futils
                     strProgPath = args[0];
                     System.Console.WriteLine(strProgPath);
                 }
-                catch (Exception errormsg)
+                catch (Exception exception)
                 {
-                    System.Console.Write(errormsg.Message);
+                    System.Console.Write(exception.Message);
                 }
                 Console.ReadLine();
             }
