@@ -22,11 +22,11 @@ namespace futils
                 try
                 {
                     strProgPath = args[0];
-                    System.Console.WriteLine(strProgPath);
+                    Console.WriteLine(strProgPath);
                 }
                 catch (Exception exception)
                 {
-                    System.Console.Write(exception.Message);
+                    Console.Write(exception.Message);
                 }
                 Console.ReadLine();
             }
